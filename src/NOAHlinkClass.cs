@@ -389,5 +389,15 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
 			[return: MarshalAs(UnmanagedType.BStr)]
 			get;
 		}
+		
+		/// <summary>
+		/// The driver's connection-point events; the runtime serves them through the provider that
+		/// _INOAHlinkEvents_Event names.
+		/// </summary>
+		public virtual extern event _INOAHlinkEvents_OnChannelErrorEventHandler OnChannelError;
+		public virtual extern event _INOAHlinkEvents_OnUserEventEventHandler OnUserEvent;
+		public virtual extern event _INOAHlinkEvents_OnPowerOffEventHandler OnPowerOff;
+		public virtual extern event _INOAHlinkEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+		public virtual extern event _INOAHlinkEvents_OnSysErrorEventHandler OnSysError;
 	}
 }
