@@ -89,6 +89,9 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       System.Threading.Monitor.Enter((object) this);
       try
       {
+        // With no subscription held there is no list, and nothing to remove.
+        if (this.m_aEventSinkHelpers == null)
+          return;
         // The count is taken before RemoveAt. It covers all five events, not just this one.
         int count = this.m_aEventSinkHelpers.Count;
         for (int index = 0; index < count; ++index)
@@ -148,6 +151,8 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       System.Threading.Monitor.Enter((object) this);
       try
       {
+        if (this.m_aEventSinkHelpers == null)
+          return;
         int count = this.m_aEventSinkHelpers.Count;
         for (int index = 0; index < count; ++index)
         {
@@ -198,6 +203,8 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       System.Threading.Monitor.Enter((object) this);
       try
       {
+        if (this.m_aEventSinkHelpers == null)
+          return;
         int count = this.m_aEventSinkHelpers.Count;
         for (int index = 0; index < count; ++index)
         {
@@ -248,6 +255,8 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       System.Threading.Monitor.Enter((object) this);
       try
       {
+        if (this.m_aEventSinkHelpers == null)
+          return;
         int count = this.m_aEventSinkHelpers.Count;
         for (int index = 0; index < count; ++index)
         {
@@ -298,6 +307,8 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       System.Threading.Monitor.Enter((object) this);
       try
       {
+        if (this.m_aEventSinkHelpers == null)
+          return;
         int count = this.m_aEventSinkHelpers.Count;
         for (int index = 0; index < count; ++index)
         {
@@ -325,7 +336,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
 
     public void Dispose()
     {
-      this.Finalize();
+      this.ReleaseConnectionPoint();
       // This stops the finalizer from running a second time after Dispose.
       System.GC.SuppressFinalize((object) this);
     }

@@ -39,11 +39,19 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
     }
 
     /// <summary>
-    /// Dispose calls this, and it stands for the finalizer, so no exception leaves it. Under the
-    /// same lock as add_ and remove_, every sink helper still subscribed is unadvised and the
-    /// connection point is released.
+    /// A provider that is never disposed ends its subscriptions when it is collected.
     /// </summary>
-    public void Finalize()
+    ~_INOAHlinkEvents_EventProvider()
+    {
+      this.ReleaseConnectionPoint();
+    }
+
+    /// <summary>
+    /// Dispose and the finalizer call this, so no exception leaves it. Under the same lock as add_
+    /// and remove_, every sink helper still subscribed is unadvised and the connection point is
+    /// released.
+    /// </summary>
+    private void ReleaseConnectionPoint()
     {
       System.Threading.Monitor.Enter((object) this);
       try

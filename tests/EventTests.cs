@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Privevex.NOAHlink.Interop.NOAHlinkdrv;
 using Stubs;
 using Xunit;
@@ -86,6 +89,26 @@ namespace Tests
             driver.SendPowerOff((PowerOffSource) 1);
 
             Assert.Empty(calls);
+        }
+
+        [Fact]
+        public void AProviderThatIsNeverDisposedEndsItsSubscriptionsWhenCollected()
+        {
+            SubscribeThroughAProviderThatIsThenDropped();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            driver.SendPowerOff((PowerOffSource) 1);
+
+            Assert.Empty(calls);
+        }
+
+        // A second provider over the same driver, made as the runtime makes one, and dropped undisposed.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SubscribeThroughAProviderThatIsThenDropped()
+        {
+            ComEventInterfaceAttribute source = (ComEventInterfaceAttribute) typeof(_INOAHlinkEvents_Event).GetCustomAttributes(typeof(ComEventInterfaceAttribute), false)[0];
+            ((_INOAHlinkEvents_Event) Activator.CreateInstance(source.EventProvider, driver)).OnPowerOff += PowerOff;
         }
     }
 }
