@@ -1,78 +1,344 @@
+using System.Collections;
 using System.Runtime.InteropServices;
 
 namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
 {
-  internal sealed partial class _INOAHlinkEvents_EventProvider
+  internal sealed partial class _INOAHlinkEvents_EventProvider : _INOAHlinkEvents_Event, System.IDisposable
   {
     /// <summary>
-    /// C# cannot let the add_ and remove_ methods implement the interface's events, so each event
-    /// hands its accessors to them.
+    /// All five events share one connection point. Each subscription gets its own sink helper, its
+    /// own Advise call and its own cookie.
     /// </summary>
-    event _INOAHlinkEvents_OnChannelErrorEventHandler _INOAHlinkEvents_Event.OnChannelError
-    {
-      add { this.add_OnChannelError(value); }
-      remove { this.remove_OnChannelError(value); }
-    }
-
-    event _INOAHlinkEvents_OnUserEventEventHandler _INOAHlinkEvents_Event.OnUserEvent
-    {
-      add { this.add_OnUserEvent(value); }
-      remove { this.remove_OnUserEvent(value); }
-    }
-
-    event _INOAHlinkEvents_OnPowerOffEventHandler _INOAHlinkEvents_Event.OnPowerOff
-    {
-      add { this.add_OnPowerOff(value); }
-      remove { this.remove_OnPowerOff(value); }
-    }
-
-    event _INOAHlinkEvents_OnBatteryStatusEventHandler _INOAHlinkEvents_Event.OnBatteryStatus
-    {
-      add { this.add_OnBatteryStatus(value); }
-      remove { this.remove_OnBatteryStatus(value); }
-    }
-
-    event _INOAHlinkEvents_OnSysErrorEventHandler _INOAHlinkEvents_Event.OnSysError
-    {
-      add { this.add_OnSysError(value); }
-      remove { this.remove_OnSysError(value); }
-    }
+    private UCOMIConnectionPointContainer m_ConnectionPointContainer;
+    /// <summary>
+    /// This is null whenever m_ConnectionPoint is null. Init sets both together, and they are
+    /// cleared together when the last subscription is removed.
+    /// </summary>
+    private System.Collections.ArrayList m_aEventSinkHelpers;
+    private UCOMIConnectionPoint m_ConnectionPoint;
 
     /// <summary>
-    /// A provider that is never disposed ends its subscriptions when it is collected.
+    /// This runs under the lock, and only when no connection point is held.
     /// </summary>
-    ~_INOAHlinkEvents_EventProvider()
+    private void Init()
     {
-      this.ReleaseConnectionPoint();
+      UCOMIConnectionPoint pCP = (UCOMIConnectionPoint) null;
+      // This is the interface ID passed to FindConnectionPoint. It must match a connection point
+      // the container offers.
+      System.Guid riid = new System.Guid(new byte[16]
+      {
+        (byte) 1,
+        (byte) 224,
+        (byte) 87,
+        (byte) 71,
+        (byte) 88,
+        (byte) 207,
+        (byte) 212,
+        (byte) 17,
+        (byte) 157,
+        (byte) 33,
+        (byte) 0,
+        (byte) 208,
+        (byte) 183,
+        (byte) 102,
+        (byte) 136,
+        (byte) 221
+      });
+      // A failed lookup throws to the add_ caller before any field changes.
+      this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
+      this.m_ConnectionPoint = (UCOMIConnectionPoint) pCP;
+      // A fresh list is made each time, because removing the last subscription discards the old
+      // one.
+      this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    /// <summary>
-    /// Dispose and the finalizer call this, so no exception leaves it. Under the same lock as add_
-    /// and remove_, every sink helper still subscribed is unadvised and the connection point is
-    /// released.
-    /// </summary>
-    private void ReleaseConnectionPoint()
+    public _INOAHlinkEvents_EventProvider(object container)
     {
+      // The cast throws here if the container lacks connection points. The lookup itself waits for
+      // the first add_.
+      this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer) container;
+    }
+
+    public void add_OnChannelError(_INOAHlinkEvents_OnChannelErrorEventHandler handler)
+    {
+      // Locking on this serialises every add_ and remove_, so the list and the connection point
+      // change together.
       System.Threading.Monitor.Enter((object) this);
       try
       {
         if (this.m_ConnectionPoint == null)
-          return;
-        int count = this.m_aEventSinkHelpers.Count;
-        for (int index = 0; index < count; ++index)
-        {
-          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-          this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-        }
-        int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-      }
-      catch (System.Exception)
-      {
+          this.Init();
+        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        int pdwCookie = 0;
+        // Advise runs before the helper is stored, so if it throws, nothing is recorded.
+        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        // The cookie is kept so remove_ can pass the same value to Unadvise.
+        sinkHelpers.m_dwCookie = pdwCookie;
+        // Adding the same handler twice advises twice, and each needs its own remove_.
+        sinkHelpers.m_OnChannelErrorDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
       }
       finally
       {
         System.Threading.Monitor.Exit((object) this);
       }
+    }
+
+    public void remove_OnChannelError(_INOAHlinkEvents_OnChannelErrorEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        // With no subscription held there is no list, and nothing to remove.
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        // The count is taken before RemoveAt. It covers all five events, not just this one.
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+          // Only the first matching helper is removed. An unknown handler leaves everything
+          // unchanged.
+          if (aEventSinkHelper.m_OnChannelErrorDelegate != null && aEventSinkHelper.m_OnChannelErrorDelegate.Equals((object) handler))
+          {
+            // The helper leaves the list before Unadvise, so a throwing Unadvise still drops it.
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+            // A count of one means the removed helper was the last subscription of any kind. For
+            // example, with one OnPowerOff and one OnSysError helper, removing either sees a count
+            // of 2 and keeps the connection point.
+            if (count <= 1)
+            {
+              // Releasing and nulling both fields lets the next add_ run Init again.
+              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
+              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+              break;
+            }
+            // Breaking right after RemoveAt avoids reading shifted indices.
+            break;
+          }
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void add_OnUserEvent(_INOAHlinkEvents_OnUserEventEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_ConnectionPoint == null)
+          this.Init();
+        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        int pdwCookie = 0;
+        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        sinkHelpers.m_dwCookie = pdwCookie;
+        sinkHelpers.m_OnUserEventDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void remove_OnUserEvent(_INOAHlinkEvents_OnUserEventEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+          if (aEventSinkHelper.m_OnUserEventDelegate != null && aEventSinkHelper.m_OnUserEventDelegate.Equals((object) handler))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
+              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+              break;
+            }
+            break;
+          }
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void add_OnPowerOff(_INOAHlinkEvents_OnPowerOffEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_ConnectionPoint == null)
+          this.Init();
+        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        int pdwCookie = 0;
+        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        sinkHelpers.m_dwCookie = pdwCookie;
+        sinkHelpers.m_OnPowerOffDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void remove_OnPowerOff(_INOAHlinkEvents_OnPowerOffEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+          if (aEventSinkHelper.m_OnPowerOffDelegate != null && aEventSinkHelper.m_OnPowerOffDelegate.Equals((object) handler))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
+              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+              break;
+            }
+            break;
+          }
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void add_OnBatteryStatus(_INOAHlinkEvents_OnBatteryStatusEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_ConnectionPoint == null)
+          this.Init();
+        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        int pdwCookie = 0;
+        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        sinkHelpers.m_dwCookie = pdwCookie;
+        sinkHelpers.m_OnBatteryStatusDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void remove_OnBatteryStatus(_INOAHlinkEvents_OnBatteryStatusEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+          if (aEventSinkHelper.m_OnBatteryStatusDelegate != null && aEventSinkHelper.m_OnBatteryStatusDelegate.Equals((object) handler))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
+              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+              break;
+            }
+            break;
+          }
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void add_OnSysError(_INOAHlinkEvents_OnSysErrorEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_ConnectionPoint == null)
+          this.Init();
+        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        int pdwCookie = 0;
+        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        sinkHelpers.m_dwCookie = pdwCookie;
+        sinkHelpers.m_OnSysErrorDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void remove_OnSysError(_INOAHlinkEvents_OnSysErrorEventHandler handler)
+    {
+      System.Threading.Monitor.Enter((object) this);
+      try
+      {
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+          if (aEventSinkHelper.m_OnSysErrorDelegate != null && aEventSinkHelper.m_OnSysErrorDelegate.Equals((object) handler))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
+              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+              break;
+            }
+            break;
+          }
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit((object) this);
+      }
+    }
+
+    public void Dispose()
+    {
+      this.ReleaseConnectionPoint();
+      // This stops the finalizer from running a second time after Dispose.
+      System.GC.SuppressFinalize((object) this);
     }
   }
 }
