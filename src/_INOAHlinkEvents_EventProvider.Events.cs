@@ -53,7 +53,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
     /// </summary>
     private void ReleaseConnectionPoint()
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
@@ -64,14 +64,14 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
           this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
         }
-        int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+        Marshal.ReleaseComObject(this.m_ConnectionPoint);
       }
       catch (System.Exception)
       {
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
   }

@@ -22,7 +22,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
     /// </summary>
     private void Init()
     {
-      UCOMIConnectionPoint pCP = (UCOMIConnectionPoint) null;
+      UCOMIConnectionPoint pCP = null;
       // This is the interface ID passed to FindConnectionPoint. It must match a connection point
       // the container offers.
       System.Guid riid = new System.Guid(new byte[16]
@@ -46,7 +46,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       });
       // A failed lookup throws to the add_ caller before any field changes.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-      this.m_ConnectionPoint = (UCOMIConnectionPoint) pCP;
+      this.m_ConnectionPoint = pCP;
       // A fresh list is made each time, because removing the last subscription discards the old
       // one.
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -63,30 +63,30 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
     {
       // Locking on this serialises every add_ and remove_, so the list and the connection point
       // change together.
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
-        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        _INOAHlinkEvents_SinkHelper sinkHelper = new _INOAHlinkEvents_SinkHelper();
         int pdwCookie = 0;
         // Advise runs before the helper is stored, so if it throws, nothing is recorded.
-        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
         // The cookie is kept so remove_ can pass the same value to Unadvise.
-        sinkHelpers.m_dwCookie = pdwCookie;
+        sinkHelper.m_dwCookie = pdwCookie;
         // Adding the same handler twice advises twice, and each needs its own remove_.
-        sinkHelpers.m_OnChannelErrorDelegate = handler;
-        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+        sinkHelper.m_OnChannelErrorDelegate = handler;
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void remove_OnChannelError(_INOAHlinkEvents_OnChannelErrorEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         // With no subscription held there is no list, and nothing to remove.
@@ -99,7 +99,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
           // Only the first matching helper is removed. An unknown handler leaves everything
           // unchanged.
-          if (aEventSinkHelper.m_OnChannelErrorDelegate != null && aEventSinkHelper.m_OnChannelErrorDelegate.Equals((object) handler))
+          if (aEventSinkHelper.m_OnChannelErrorDelegate != null && aEventSinkHelper.m_OnChannelErrorDelegate.Equals(handler))
           {
             // The helper leaves the list before Unadvise, so a throwing Unadvise still drops it.
             this.m_aEventSinkHelpers.RemoveAt(index);
@@ -110,10 +110,9 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
             if (count <= 1)
             {
               // Releasing and nulling both fields lets the next add_ run Init again.
-              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
-              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
-              break;
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
             }
             // Breaking right after RemoveAt avoids reading shifted indices.
             break;
@@ -122,33 +121,33 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void add_OnUserEvent(_INOAHlinkEvents_OnUserEventEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
-        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        _INOAHlinkEvents_SinkHelper sinkHelper = new _INOAHlinkEvents_SinkHelper();
         int pdwCookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
-        sinkHelpers.m_dwCookie = pdwCookie;
-        sinkHelpers.m_OnUserEventDelegate = handler;
-        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+        this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+        sinkHelper.m_dwCookie = pdwCookie;
+        sinkHelper.m_OnUserEventDelegate = handler;
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void remove_OnUserEvent(_INOAHlinkEvents_OnUserEventEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers == null)
@@ -157,16 +156,15 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
         for (int index = 0; index < count; ++index)
         {
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-          if (aEventSinkHelper.m_OnUserEventDelegate != null && aEventSinkHelper.m_OnUserEventDelegate.Equals((object) handler))
+          if (aEventSinkHelper.m_OnUserEventDelegate != null && aEventSinkHelper.m_OnUserEventDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(index);
             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
             if (count <= 1)
             {
-              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
-              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
-              break;
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
             }
             break;
           }
@@ -174,33 +172,33 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void add_OnPowerOff(_INOAHlinkEvents_OnPowerOffEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
-        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        _INOAHlinkEvents_SinkHelper sinkHelper = new _INOAHlinkEvents_SinkHelper();
         int pdwCookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
-        sinkHelpers.m_dwCookie = pdwCookie;
-        sinkHelpers.m_OnPowerOffDelegate = handler;
-        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+        this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+        sinkHelper.m_dwCookie = pdwCookie;
+        sinkHelper.m_OnPowerOffDelegate = handler;
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void remove_OnPowerOff(_INOAHlinkEvents_OnPowerOffEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers == null)
@@ -209,16 +207,15 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
         for (int index = 0; index < count; ++index)
         {
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-          if (aEventSinkHelper.m_OnPowerOffDelegate != null && aEventSinkHelper.m_OnPowerOffDelegate.Equals((object) handler))
+          if (aEventSinkHelper.m_OnPowerOffDelegate != null && aEventSinkHelper.m_OnPowerOffDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(index);
             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
             if (count <= 1)
             {
-              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
-              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
-              break;
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
             }
             break;
           }
@@ -226,33 +223,33 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void add_OnBatteryStatus(_INOAHlinkEvents_OnBatteryStatusEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
-        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        _INOAHlinkEvents_SinkHelper sinkHelper = new _INOAHlinkEvents_SinkHelper();
         int pdwCookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
-        sinkHelpers.m_dwCookie = pdwCookie;
-        sinkHelpers.m_OnBatteryStatusDelegate = handler;
-        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+        this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+        sinkHelper.m_dwCookie = pdwCookie;
+        sinkHelper.m_OnBatteryStatusDelegate = handler;
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void remove_OnBatteryStatus(_INOAHlinkEvents_OnBatteryStatusEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers == null)
@@ -261,16 +258,15 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
         for (int index = 0; index < count; ++index)
         {
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-          if (aEventSinkHelper.m_OnBatteryStatusDelegate != null && aEventSinkHelper.m_OnBatteryStatusDelegate.Equals((object) handler))
+          if (aEventSinkHelper.m_OnBatteryStatusDelegate != null && aEventSinkHelper.m_OnBatteryStatusDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(index);
             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
             if (count <= 1)
             {
-              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
-              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
-              break;
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
             }
             break;
           }
@@ -278,33 +274,33 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void add_OnSysError(_INOAHlinkEvents_OnSysErrorEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
-        _INOAHlinkEvents_SinkHelper sinkHelpers = new _INOAHlinkEvents_SinkHelper();
+        _INOAHlinkEvents_SinkHelper sinkHelper = new _INOAHlinkEvents_SinkHelper();
         int pdwCookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelpers, out pdwCookie);
-        sinkHelpers.m_dwCookie = pdwCookie;
-        sinkHelpers.m_OnSysErrorDelegate = handler;
-        this.m_aEventSinkHelpers.Add((object) sinkHelpers);
+        this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+        sinkHelper.m_dwCookie = pdwCookie;
+        sinkHelper.m_OnSysErrorDelegate = handler;
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
     public void remove_OnSysError(_INOAHlinkEvents_OnSysErrorEventHandler handler)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers == null)
@@ -313,16 +309,15 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
         for (int index = 0; index < count; ++index)
         {
           _INOAHlinkEvents_SinkHelper aEventSinkHelper = (_INOAHlinkEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-          if (aEventSinkHelper.m_OnSysErrorDelegate != null && aEventSinkHelper.m_OnSysErrorDelegate.Equals((object) handler))
+          if (aEventSinkHelper.m_OnSysErrorDelegate != null && aEventSinkHelper.m_OnSysErrorDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(index);
             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
             if (count <= 1)
             {
-              int num = (int) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-              this.m_ConnectionPoint = (UCOMIConnectionPoint) null;
-              this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
-              break;
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
             }
             break;
           }
@@ -330,7 +325,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -338,7 +333,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
     {
       this.ReleaseConnectionPoint();
       // This stops the finalizer from running a second time after Dispose.
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
   }
 }
