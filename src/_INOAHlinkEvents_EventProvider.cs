@@ -25,25 +25,7 @@ namespace Privevex.NOAHlink.Interop.NOAHlinkdrv
       UCOMIConnectionPoint pCP = null;
       // This is the interface ID passed to FindConnectionPoint. It must match a connection point
       // the container offers.
-      System.Guid riid = new System.Guid(new byte[16]
-      {
-        (byte) 1,
-        (byte) 224,
-        (byte) 87,
-        (byte) 71,
-        (byte) 88,
-        (byte) 207,
-        (byte) 212,
-        (byte) 17,
-        (byte) 157,
-        (byte) 33,
-        (byte) 0,
-        (byte) 208,
-        (byte) 183,
-        (byte) 102,
-        (byte) 136,
-        (byte) 221
-      });
+      System.Guid riid = typeof(_INOAHlinkEvents).GUID;
       // A failed lookup throws to the add_ caller before any field changes.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
       this.m_ConnectionPoint = pCP;
